@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Keeps an audio source's volume equal to the saved FxLevel each frame, so changes apply without a
+/// restart.
+/// </summary>
+public class FXDegeri : MonoBehaviour
+{
+    public AudioSource GameMusic;
+
+	void Start ()
+    {
+        // The fetched component is not used; volume is set on GameMusic.
+        AudioSource ses = GetComponent<AudioSource>();
+	}
+
+	
+	void Update ()
+    {
+        if (gameObject.activeSelf)
+        {
+            GameMusic.volume = PlayerPrefs.GetFloat("FxLevel");
+        }
+	}
+}
