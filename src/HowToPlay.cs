@@ -88,7 +88,7 @@ public class HowToPlay : MonoBehaviour {
 			{
 				Timer = Timer - Time.deltaTime;
 
-				WaveText.text = MissionComp + " \n" + Timer.ToString ("F0") + "  içinde oyun başlıyor.";
+				WaveText.text = MissionComp + " \n" + Timer.ToString ("F0") + " " + finishTutorial;
 
 				if (Timer <= 1) {
 					// Cleared before loading, so the Game scene starts outside tutorial mode.
@@ -205,7 +205,7 @@ public class HowToPlay : MonoBehaviour {
 	void SetLanguage(int Seviye)
 	{
 		// dil holds a SystemLanguage name or the saved value. Only Turkish has its own text, and
-		// every other value gets the English set.
+		// every other value gets the English set, the countdown's finishTutorial included.
 		switch (dil) 
 		{
 		

@@ -109,6 +109,12 @@ public class Sesler : MonoBehaviour
         GameMusic.Play();
     }
 
+    private void Update()
+    {
+        // The music follows the saved music volume, as FXDegeri keeps effects at FxLevel.
+        GameMusic.volume = PlayerPrefs.GetFloat("VolumeLevel");
+    }
+
     /// <summary>
     /// Only sets the clip, and Start plays it. Any language other than Turkish, French, German or
     /// Japanese falls back to English.
