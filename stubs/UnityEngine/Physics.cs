@@ -16,7 +16,6 @@ namespace UnityEngine
 
     public class Collider : Component
     {
-        public bool isTrigger = true;
     }
 
     public class SphereCollider : Collider
@@ -35,8 +34,6 @@ namespace UnityEngine
     {
         public Transform transform => collider == null ? null : collider.transform;
         public Collider collider;
-        public Vector3 point;
-        public float distance;
     }
 
     public static class Physics
@@ -86,7 +83,7 @@ namespace UnityEngine
                 if (t >= 0 && t <= best)
                 {
                     best = t;
-                    hitInfo = new RaycastHit { collider = c, point = origin + d * t, distance = t };
+                    hitInfo = new RaycastHit { collider = c };
                 }
             }
             return hitInfo.collider != null;
