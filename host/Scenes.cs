@@ -1,5 +1,6 @@
 // The scenes, built in code as Unity's scene files would hold them: the game's own classes with every public field
 // that they read wired, blank clips and textures for the missing art, and Buttons that call the scripts' methods.
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.Events;
@@ -85,7 +86,10 @@ public static partial class Scenes
         weapon.Water_Pref = Shot("Water Shot", "Bullet", 15);
         weapon.Default_fireRate = weapon.Toxic_fireRate = weapon.Frost_fireRate = weapon.Lighting_fireRate = weapon.Water_fireRate = 0.25f;
         weapon.Double_fireRate = weapon.Triple_fireRate = 0.3f;
-        Add<BoxSettings>(player);
+        BoxSettings boxSettings = Add<BoxSettings>(player);
+        boxSettings.Duration = 10;
+        boxSettings.SpeedChange = 3;
+        boxSettings.FireRateChange = 0.25f;
         GameObject kalkan = Obj("Kalkan", "Kalkan", player, new Vector3(0, 0.85f, 0));
         Sphere(kalkan, 1.6f);
 
@@ -163,8 +167,7 @@ public static partial class Scenes
         enemyMeteor.Boom_Meteor = Effect("Boom_Meteor", 1);
         enemyMeteor.Boom_Player = boomPlayer;
         enemyMeteor.ShieldEffect = shieldEffect;
-        enemyMeteor.GoodBox = new Transform[0];
-        enemyMeteor.BadBox = new Transform[0];
+        Boxes(enemyMeteor);
         game.Meteorlar = new[] { meteor.transform };
 
         Transform boomEnemy = Effect("Boom_Enemy", 1);
@@ -213,6 +216,26 @@ public static partial class Scenes
         Sphere(Obj("WayCikis SOL", "WayCikis", at: new Vector3(9, 1.7f, -5.5f)), 1);
         Sphere(Obj("WayGiris SAG", "WayGiris", at: new Vector3(7, 1.7f, 6.5f)), 1);
         Sphere(Obj("WayCikis SAG", "WayCikis", at: new Vector3(-9, 1.7f, -5.5f)), 1);
+    }
+
+    // Power-ups fall for the ship to take or dodge; a good box, shot open, drops one of the good ones.
+    static void Boxes(Enemy_Meteor meteor)
+    {
+        Transform Falling(string tag)
+        {
+            GameObject g = Prefab(tag, tag, 0.5f);
+            Add<MoveDown_Box>(g);
+            Add<Time_Destroy>(g).DestroyTime = 12;
+            return g.transform;
+        }
+        Transform box = Falling("BOX");
+        GoodBox_Spawn spawn = Add<GoodBox_Spawn>(box.gameObject);
+        spawn.BoxDestroyEffect = Effect("BoxDestroyEffect", 1);
+        spawn.GoodFeatures = new[] { "BoxHeal", "BoxShield", "BoxInvisible", "BoxSpeed", "BoxTripleCapraz", "BoxTriple",
+            "BoxDoubleFire", "BoxToxic", "BoxWater", "BoxFrost", "BoxLighting" }.Select(Falling).ToArray();
+        meteor.GoodBox = new[] { box };
+        meteor.BadBox = new[] { "BoxBoss", "BoxHızDüsürme", "BoxNoShield", "BoxBoomMeteor", "BoxMeteorSpeed", "BoxSönükAtes",
+            "BoxNoTeleport", "BoxAtesAzaltma" }.Select(Falling).ToArray();
     }
 
     static GameObject Obj(string name, string tag = "Untagged", GameObject parent = null, Vector3 at = default)

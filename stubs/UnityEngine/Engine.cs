@@ -24,10 +24,11 @@ namespace UnityEngine
 
         public static IEnumerable<GameObject> ActiveObjects => objects.Where(g => g.activeInHierarchy).ToList();
 
-        /// <summary>Clears every object, scene, timer and the random seed; PlayerPrefs move to the given file.</summary>
+        /// <summary>Destroys every object, clears every scene, timer and the random seed; PlayerPrefs move to the given file.</summary>
         public static void Reset(string prefsFile, int seed)
         {
-            objects.Clear(); coroutines.Clear(); invokes.Clear(); scenes.Clear();
+            foreach (GameObject g in objects.ToList()) Remove(g);
+            coroutines.Clear(); invokes.Clear(); scenes.Clear();
             pendingScene = null; loading = null; SceneName = null;
             Time.time = 0; Time.timeScale = 1; Time.deltaTime = 0;
             Random.rng = new System.Random(seed);
