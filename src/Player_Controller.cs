@@ -11,8 +11,8 @@ public class Player_Controller : MonoBehaviour
     public static int Score;
     public static float speed;
     /// <summary>
-    /// Static, so the value carries across scene loads and is set to 3 only once per app run by
-    /// this code.
+    /// Static, so the value carries across scene loads; Death sets it to 3 at the start of each
+    /// game.
     /// </summary>
     public static int Lives = 3;
 

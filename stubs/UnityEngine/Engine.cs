@@ -24,7 +24,7 @@ namespace UnityEngine
 
         public static IEnumerable<GameObject> ActiveObjects => objects.Where(g => g.activeInHierarchy).ToList();
 
-        /// <summary>Clears every object, scene, timer and the random seed; PlayerPrefs move to the given file.</summary>
+        /// <summary>Clears every object, scene, timer, the random seed and the ad's test settings; PlayerPrefs move to the given file.</summary>
         public static void Reset(string prefsFile, int seed)
         {
             objects.Clear(); coroutines.Clear(); invokes.Clear(); scenes.Clear();
@@ -34,6 +34,7 @@ namespace UnityEngine
             PlayerPrefs.Use(prefsFile);
             Social.Active = null;
             GooglePlayGames.PlayGamesPlatform.instance = null;
+            Advertisements.Advertisement.ready = true; Advertisements.Advertisement.result = Advertisements.ShowResult.Finished;
         }
 
         public static void AddScene(string name, Action build) => scenes[name] = build;
