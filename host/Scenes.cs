@@ -118,6 +118,17 @@ public static partial class Scenes
         controller.star2 = Add<CanvasGroup>(Obj("Star2"));
         controller.star3 = Add<CanvasGroup>(Obj("Star3"));
 
+        // Death's panels come before the pause menu's, so at game over "click Again" finds Death's Again first.
+        Death death = Add<Death>(Obj("Death"));
+        death.ReklamHak = 1;
+        death.VideoPanel = Panel("Video Panel", language.infoVideoTxt, language.ReklamHakTxt, language.VideoLivesBtn, language.VideoCancelBtn);
+        death.DeathPanel = Panel("Game Over Panel", language.GameOverMenuTxt, language.StatisticsTxt, language.MeteorTxt,
+            language.RobotTxt, language.BossTxt, language.YourScoreTxt, language.HighScoreTxt);
+        Button("+1 Life", () => death.VideoLives(), death.VideoPanel);
+        Button("Cancel", () => death.Cancel(), death.VideoPanel);
+        Button("Again", () => death.Again(), death.DeathPanel);
+        Button("Menu", () => death.Menu(), death.DeathPanel);
+
         GameObject panel = Obj("Pause Menu Panel");
         Add<Animator>(panel);
         Sliders(panel);
@@ -146,7 +157,6 @@ public static partial class Scenes
         tutorial.SpecialAttackIII = special.Strokeikinci.gameObject;
         tutorial.SpecialAttackIV = special.SpecialRaw.gameObject;
         Add<TriflesAchievements>(Obj("TriflesAchievements"));
-        Add<Death>(Obj("Death"));
 
         Enemies(boomPlayer, shieldEffect, enemyShot);
     }
@@ -264,6 +274,15 @@ public static partial class Scenes
     {
         GameObject g = Obj(name, parent: parent);
         Add<Button>(g).onClick.AddListener(onClick);
+        return g;
+    }
+
+    /// <summary>A hidden panel holding the given texts.</summary>
+    static GameObject Panel(string name, params Text[] texts)
+    {
+        GameObject g = Obj(name);
+        foreach (Text t in texts) t.transform.parent = g.transform;
+        g.SetActive(false);
         return g;
     }
 

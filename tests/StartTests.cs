@@ -4,7 +4,7 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void SplashOpensMenuPlayOpensGameWhereTheStickFliesAndShootsMeteorsForPoints()
+    public void SplashOpensMenuPlayOpensGameWhereTheStickFliesAndShootsMeteorsOrRobotsForPoints()
     {
         var play = new Session("Splash").Do("wait 3.1");
         Assert.Contains("shown Eyelid", play.Text);
@@ -25,10 +25,11 @@ public class StartTests
         {
             int before = Player_Controller.Score, printed = play.Text.Length;
             play.Do("wait 0.1");
-            if (!play.Text.Substring(printed).Contains("sound MeteorExplosion")) continue;
+            // The game stops at the last life, so a robot shot counts as well as a meteor.
+            if (!play.Text.Substring(printed).Contains("Explosion volume")) continue;
             Assert.Equal(before + 100, Player_Controller.Score);
             return;
         }
-        Assert.Fail("no meteor was shot");
+        Assert.Fail("no meteor or robot was shot");
     }
 }
