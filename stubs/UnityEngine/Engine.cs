@@ -24,7 +24,7 @@ namespace UnityEngine
 
         public static IEnumerable<GameObject> ActiveObjects => objects.Where(g => g.activeInHierarchy).ToList();
 
-        /// <summary>Destroys every object, clears every scene, timer and the random seed; PlayerPrefs move to the given file.</summary>
+        /// <summary>Destroys every object, clears every scene, timer, the random seed and the ad's test settings; PlayerPrefs move to the given file.</summary>
         public static void Reset(string prefsFile, int seed)
         {
             foreach (GameObject g in objects.ToList()) Remove(g);
@@ -35,6 +35,7 @@ namespace UnityEngine
             PlayerPrefs.Use(prefsFile);
             Social.Active = null;
             GooglePlayGames.PlayGamesPlatform.instance = null;
+            Advertisements.Advertisement.ready = true; Advertisements.Advertisement.result = Advertisements.ShowResult.Finished;
         }
 
         public static void AddScene(string name, Action build) => scenes[name] = build;
