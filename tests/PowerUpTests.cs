@@ -31,6 +31,7 @@ public class PowerUpTests
     public void TripleShotsLastTheDurationThenShotsAreNormalAgain()
     {
         var game = new Session("Game").Do("wait 1");
+        Player_Controller.Lives = 100; // outlives the duration
         Take(game, "BoxTriple");
         int printed = game.Text.Length;
         game.Do("stick 0 0.05", "wait 1");
