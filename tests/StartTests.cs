@@ -4,9 +4,9 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void SplashOpensMenuPlayOpensGameWhereTheStickFliesAndShootsMeteorsOrRobotsForPoints()
+    public void SplashOpensMenuPlayOpensGameWhereTheStickFliesAndShootsMeteorsForPoints()
     {
-        var play = new Session("Splash").Do("wait 3.1");
+        var play = new Session("Splash", 2).Do("wait 3.1");
         Assert.Contains("shown Eyelid", play.Text);
         Assert.Equal("Menu", Engine.SceneName);
 
@@ -25,11 +25,10 @@ public class StartTests
         {
             int before = Player_Controller.Score, printed = play.Text.Length;
             play.Do("wait 0.1");
-            // The game stops at the last life, so a robot shot counts as well as a meteor.
-            if (!play.Text.Substring(printed).Contains("Explosion volume")) continue;
+            if (!play.Text.Substring(printed).Contains("sound MeteorExplosion")) continue;
             Assert.Equal(before + 100, Player_Controller.Score);
             return;
         }
-        Assert.Fail("no meteor or robot was shot");
+        Assert.Fail("no meteor was shot");
     }
 }
