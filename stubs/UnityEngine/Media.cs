@@ -44,6 +44,13 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        public void Play(string stateName) => Engine.Print($"animation {gameObject.name}: {stateName}");
+        string state;
+
+        // Asked again for the state it is already in, an animator goes on as it was.
+        public void Play(string stateName)
+        {
+            if (state != stateName) Engine.Print($"animation {gameObject.name}: {stateName}");
+            state = stateName;
+        }
     }
 }
