@@ -52,5 +52,7 @@ namespace UnityEngine
             if (state != stateName) Engine.Print($"animation {gameObject.name}: {stateName}");
             state = stateName;
         }
+
+        internal override void OnEnabledChanged() { if (!enabled) state = null; }
     }
 }
