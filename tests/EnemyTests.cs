@@ -81,7 +81,6 @@ public class EnemyTests
     public void MeteorsDropBoxesOnlyWhenShotAtZ10OrLower()
     {
         var play = Game();
-        Play.Boxes(always: true);
         int Drops(float z)
         {
             int from = play.Text.Length, kills = TriflesAchievements.instance.MeteorSayisi;

@@ -9,11 +9,7 @@ static class Play
 {
     static void Fresh()
     {
-        Player_Controller.Lives = 3;
-        Player_Controller.Score = SpecialStroke.sayac = 0;
-        Pause.disable = false;
-        BoxSettings.SpeedValue = 0;
-        HowToDurum.instance = null;
+        SpecialStroke.sayac = 0; // static, and no game start resets it
     }
 
     public static Session Menu()
@@ -40,16 +36,6 @@ static class Play
         return file;
     }
 
-    /// <summary>A box with nothing in it, for meteors to drop where the host gives them none.</summary>
-    public static void Boxes(bool always = false)
-    {
-        Enemy_Meteor m = Game_Controller.instance.Meteorlar[0].GetComponent<Enemy_Meteor>();
-        if (!always && m.GoodBox.Length > 0) return;
-        var box = new GameObject("Box");
-        box.SetActive(false);
-        m.GoodBox = m.BadBox = new[] { box.transform };
-    }
-
     /// <summary>Runs the test with the system's language (LANG) set so.</summary>
     public static void Lang(string lang, Action test)
     {
@@ -72,7 +58,6 @@ static class Play
     /// <summary>Keeps the ship at z -5 under the nearest enemy ahead whose name begins so, till done (2 minutes at most).</summary>
     public static void Hunt(this Session play, string name, Func<bool> done)
     {
-        Boxes();
         Transform ship = Player_Controller.instance.transform;
         for (int i = 0; i < 1200 && !done(); i++)
         {
