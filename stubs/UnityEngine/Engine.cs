@@ -126,17 +126,9 @@ namespace UnityEngine
 
         internal static void Step(Coroutine c)
         {
-            if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { coroutines.Remove(c); return; }
-            while (c.routine.Count > 0)
-            {
-                IEnumerator top = c.routine.Peek();
-                if (!top.MoveNext()) { c.routine.Pop(); continue; }
-                c.resumeAt = top.Current is WaitForSeconds w ? Time.time + w.seconds : 0;
-                c.resumeFrame = frameCount + 1;
-                if (top.Current is IEnumerator nested) { c.routine.Push(nested); continue; }
-                return;
-            }
-            coroutines.Remove(c);
+            if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy || !c.routine.MoveNext()) { coroutines.Remove(c); return; }
+            c.resumeAt = c.routine.Current is WaitForSeconds w ? Time.time + w.seconds : 0;
+            c.resumeFrame = frameCount + 1;
         }
     }
 
