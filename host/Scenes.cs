@@ -24,9 +24,7 @@ public static partial class Scenes
         click.clip = new AudioClip("Click", 0.2f);
         Add<FXDegeri>(click.gameObject).GameMusic = click;
 
-        GameObject options = Obj("Options Panel");
-        Add<Animator>(options);
-        Sliders(options);
+        GameObject options = SettingsPanel("Options Panel");
         GameSettings settings = Add<GameSettings>(Obj("GameSettings"));
         settings.OptionsPanel = options;
         settings.ClickAudioSrc = click;
@@ -133,9 +131,7 @@ public static partial class Scenes
         Button("Again", () => death.Again(), death.DeathPanel);
         Button("Menu", () => death.Menu(), death.DeathPanel);
 
-        GameObject panel = Obj("Pause Menu Panel");
-        Add<Animator>(panel);
-        Sliders(panel);
+        GameObject panel = SettingsPanel("Pause Menu Panel");
         Pause pause = Add<Pause>(Obj("Pause"));
         pause.pauseMenuPanel = panel;
         pause.joystick = stick;
@@ -146,8 +142,6 @@ public static partial class Scenes
         Button("Defaults", () => pause.ClearData(), panel);
 
         Sesler sesler = Blank(Add<Sesler>(Obj("Sesler")));
-        sesler.StartingTR = sesler.StartingEN = sesler.StartingFR = sesler.StartingDE = sesler.StartingJP = null;
-        Blank(sesler, 2f);
         sesler.GameMusic = Add<AudioSource>(Obj("Game Music"));
         sesler.GameMusic.loop = true;
 
@@ -309,9 +303,13 @@ public static partial class Scenes
         return g;
     }
 
-    static void Sliders(GameObject parent)
+    /// <summary>A sliding panel with the three settings sliders that GameSettings and Pause find by name.</summary>
+    static GameObject SettingsPanel(string name)
     {
-        foreach (string name in new[] { "Ses Ayarı", "SoundFX Ayarı", "Joystick Ayarı" }) Add<Slider>(Obj(name, parent: parent));
+        GameObject panel = Obj(name);
+        Add<Animator>(panel);
+        foreach (string slider in new[] { "Ses Ayarı", "SoundFX Ayarı", "Joystick Ayarı" }) Add<Slider>(Obj(slider, parent: panel));
+        return panel;
     }
 
     static void Loading()
@@ -330,10 +328,10 @@ public static partial class Scenes
     }
 
     /// <summary>Missing art: every empty public clip and texture field gets a blank one named after the field.</summary>
-    static T Blank<T>(T c, float clipLength = 0.5f) where T : Component
+    static T Blank<T>(T c) where T : Component
     {
         foreach (FieldInfo f in c.GetType().GetFields())
-            if (f.GetValue(c) == null && f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip(f.Name, f.Name == "Game" ? 120 : clipLength));
+            if (f.GetValue(c) == null && f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip(f.Name, 0.5f));
             else if (f.GetValue(c) == null && f.FieldType == typeof(Texture)) f.SetValue(c, new Texture(f.Name));
         return c;
     }
