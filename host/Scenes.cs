@@ -159,7 +159,8 @@ public static partial class Scenes
         Enemies(boomPlayer, shieldEffect, enemyShot);
     }
 
-    // Meteors and robots. A robot's path is an animation clip in the game; here a straight glide stands in for it.
+    // Meteors and robots. A robot's path is an animation clip in the game; here a glide stands in for it: Robot5's from
+    // WayGiris to WayCikis, every other robot's turning back at the edges of the play area (Glide).
     static void Enemies(Transform boomPlayer, Transform shieldEffect, Transform enemyShot)
     {
         Game_Controller game = Add<Game_Controller>(Obj("Game_Controller"));
@@ -198,6 +199,7 @@ public static partial class Scenes
             }
             else
             {
+                Add<Glide>(robot);
                 Weapon_Controller gun = Add<Weapon_Controller>(robot);
                 gun.shot = enemyShot;
                 gun.shotSpawn = spawn;

@@ -71,7 +71,13 @@ public class JobTests
     [Fact]
     public void WavesBringMeteorsAndRobotsAndNineKillsRaiseTheLevel()
     {
-        var play = Play.Game().Do("stick 0 0.05");
+        // A robot let through turns back at the edge of the play area, as its looping path keeps it in play.
+        var play = Play.Game();
+        Transform through = Pool.instance.Spawn(Game_Controller.instance.Robot1SOL, new Vector3(6, 1.7f, 15), Quaternion.identity);
+        play.Do("wait 3");
+        Assert.True(through.gameObject.activeSelf);
+        Assert.InRange(through.position.x, 3, 6);
+        play.Do("stick 0 0.05");
         bool robot = false;
         play.Hunt("Meteor", () => (robot |= Engine.ActiveObjects.Any(g => g.name.StartsWith("Robot"))) & Game_Controller.instance.Seviye == 1);
         Assert.True(robot);
