@@ -95,4 +95,18 @@ public class EnemyTests
         Assert.Equal(0, Drops(10.1f));
         Assert.InRange(Drops(10), 1, 20);
     }
+
+    [Fact]
+    public void TheFramesHitsComeBeforeItsGameOverAndNoneWhileTheGameIsFrozen()
+    {
+        var play = Game();
+        Shoot(gc.Meteorlar[0], new Vector3(3, 1.7f, 5));
+        (Death.instance.ReklamGecis, Death.instance.ReklamHak) = (true, -1);
+        play.Do("wait 0.02");
+        Assert.Equal("Your Score : 100", Language.instance.YourScoreTxt.text);
+        Assert.Equal(0, Time.timeScale);
+        Shoot(Enemy("Robot"), new Vector3(-3, 1.7f, 5));
+        play.Do("wait 1");
+        Assert.Equal(100, Player_Controller.Score);
+    }
 }

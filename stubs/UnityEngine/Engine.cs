@@ -1,4 +1,4 @@
-// Stand-in for the Unity player: the frame loop (Start, Update, Invoke, coroutines, physics), scenes built by
+// Stand-in for the Unity player: the frame loop (Start, physics, Update, Invoke, coroutines), scenes built by
 // builders that the host registers, and the printed log of what a person would see or hear. Not part of Unity's API.
 using System;
 using System.Collections;
@@ -94,6 +94,8 @@ namespace UnityEngine
             var behaviours = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
             foreach (MonoBehaviour b in behaviours)
                 if (!b.started && b.enabled && b.gameObject.activeInHierarchy) b.RunStart();
+            // As in Unity, the physics step and its OnTriggerEnter calls come before Update, and none runs while the game is frozen.
+            if (Time.timeScale > 0) Physics.Simulate(Time.deltaTime);
             foreach (MonoBehaviour b in behaviours)
                 if (b.started && b.enabled && b.gameObject.activeInHierarchy) b.Send("Update");
 
@@ -108,8 +110,6 @@ namespace UnityEngine
 
             foreach (Coroutine c in coroutines.ToList())
                 if (frameCount >= c.resumeFrame && Time.time >= c.resumeAt) Step(c);
-
-            Physics.Simulate(Time.deltaTime);
 
             if (loading != null)
             {
