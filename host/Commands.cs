@@ -8,6 +8,7 @@ using UnityEngine.UI;
 
 public static class Commands
 {
+    public const string Usage = "commands: wait SECONDS | click BUTTON | stick X Y | release | slider NAME VALUE | show | exit";
     static Joystick held;
 
     /// <summary>Runs one command; false when the session ends.</summary>
@@ -17,25 +18,27 @@ public static class Commands
         if (words.Length == 0) return true;
         Engine.Output.WriteLine("> " + line.Trim());
         string rest = string.Join(" ", words.Skip(1));
+        // A touch comes inside a frame, after every Start of the scene, even right after a scene was loaded.
+        if (words[0] != "wait") Engine.Starts();
+        float[] n = words.Skip(1).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : float.NaN).ToArray();
         switch (words[0])
         {
-            case "wait": Engine.Run(Number(words[1])); break;
+            case "wait" when n.Length == 1 && !float.IsNaN(n[0]): Engine.Run(n[0]); break;
             case "click": Click(rest); break;
-            case "stick": Stick(Number(words[1]), Number(words[2])); break;
+            case "stick" when n.Length == 2 && !float.IsNaN(n[0] + n[1]): Stick(n[0], n[1]); break;
             case "release": Release(); break;
-            case "slider":
+            case "slider" when n.Length > 1 && !float.IsNaN(n[^1]):
                 Slider slider = GameObject.Find(string.Join(" ", words.Skip(1).SkipLast(1)))?.GetComponent<Slider>();
                 if (slider == null) Engine.Output.WriteLine("no such slider here");
-                else slider.normalizedValue = Number(words[^1]);
+                else slider.normalizedValue = n[^1];
                 break;
             case "show": Show(); break;
             case "exit": return false;
-            default: Engine.Output.WriteLine("unknown command"); break;
+            case "wait": case "stick": case "slider": Engine.Output.WriteLine(words[0] + ": a number is missing or not a number; " + Usage); break;
+            default: Engine.Output.WriteLine("unknown command; " + Usage); break;
         }
         return true;
     }
-
-    static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);
 
     static void Click(string name)
     {

@@ -9,7 +9,7 @@ public static class Program
     {
         Scenes.Register();
         Engine.LoadScene(args.Length > 0 ? args[0] : "Logo");
-        Console.WriteLine("commands: wait SECONDS | click BUTTON | stick X Y | release | slider NAME VALUE | show | exit");
+        Console.WriteLine(Commands.Usage);
         string line;
         while ((line = Console.ReadLine()) != null && Commands.Run(line)) { }
     }

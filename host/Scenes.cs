@@ -106,6 +106,7 @@ public static partial class Scenes
         SpecialStroke special = Blank(Add<SpecialStroke>(Obj("SpecialStroke")));
         special.SpecialTxt = language.NotReadyTxt;
         special.SpecialRaw = Image("SpecialRaw");
+        Add<SkillAnimation>(special.SpecialRaw.gameObject).TurnSpeed = 9;
         special.ReadySpecialRaw = Image("ReadySpecialRaw");
         Add<Animator>(special.ReadySpecialRaw.gameObject);
         special.Strokebirinci = Image("Strokebirinci");

@@ -31,4 +31,12 @@ public class StartTests
         }
         Assert.Fail("no meteor was shot");
     }
+
+    [Fact]
+    public void TheFirstCommandComesAfterTheScenesStartAndAWrongNumberEndsNothing()
+    {
+        var play = new Session("Menu").Do("click Options", "wait", "wait abc", "stick 1");
+        Assert.Contains("animation Options Panel: OptionsMenuSlide", play.Text);
+        Assert.Equal(3, play.Text.Split("a number is missing or not a number; commands:").Length - 1);
+    }
 }

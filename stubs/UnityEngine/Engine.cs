@@ -85,15 +85,23 @@ namespace UnityEngine
             for (int i = 0, n = (int)Math.Round(seconds / FrameStep); i < n; i++) Frame();
         }
 
+        static List<MonoBehaviour> Behaviours() => objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+
+        /// <summary>Runs Start on every active behaviour that has not started yet, as a frame does before anything else.</summary>
+        public static void Starts(List<MonoBehaviour> behaviours = null)
+        {
+            foreach (MonoBehaviour b in behaviours ?? Behaviours())
+                if (!b.started && b.enabled && b.gameObject.activeInHierarchy) b.RunStart();
+        }
+
         public static void Frame()
         {
             frameCount++;
             Time.deltaTime = FrameStep * Time.timeScale;
             Time.time += Time.deltaTime;
 
-            var behaviours = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
-            foreach (MonoBehaviour b in behaviours)
-                if (!b.started && b.enabled && b.gameObject.activeInHierarchy) b.RunStart();
+            var behaviours = Behaviours();
+            Starts(behaviours);
             // As in Unity, the physics step and its OnTriggerEnter calls come before Update, and none runs while the game is frozen.
             if (Time.timeScale > 0) Physics.Simulate(Time.deltaTime);
             foreach (MonoBehaviour b in behaviours)
