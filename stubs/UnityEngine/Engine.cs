@@ -88,9 +88,9 @@ namespace UnityEngine
         static List<MonoBehaviour> Behaviours() => objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 
         /// <summary>Runs Start on every active behaviour that has not started yet, as a frame does before anything else.</summary>
-        public static void Starts(List<MonoBehaviour> behaviours = null)
+        public static void Starts()
         {
-            foreach (MonoBehaviour b in behaviours ?? Behaviours())
+            foreach (MonoBehaviour b in Behaviours())
                 if (!b.started && b.enabled && b.gameObject.activeInHierarchy) b.RunStart();
         }
 
@@ -100,11 +100,10 @@ namespace UnityEngine
             Time.deltaTime = FrameStep * Time.timeScale;
             Time.time += Time.deltaTime;
 
-            var behaviours = Behaviours();
-            Starts(behaviours);
+            Starts();
             // As in Unity, the physics step and its OnTriggerEnter calls come before Update, and none runs while the game is frozen.
             if (Time.timeScale > 0) Physics.Simulate(Time.deltaTime);
-            foreach (MonoBehaviour b in behaviours)
+            foreach (MonoBehaviour b in Behaviours())
                 if (b.started && b.enabled && b.gameObject.activeInHierarchy) b.Send("Update");
 
             foreach (var inv in invokes.ToList())
