@@ -67,7 +67,7 @@ public class Death : MonoBehaviour
         if (result == ShowResult.Finished)
         {
             Player_Controller.Lives = 1;
-            ReklamGecis = false;
+            ReklamGecis = oncekiGecis = false;
             VideoPanel.SetActive(false);
             Pause.disable = false;
             Time.timeScale = 1; // oyuna devam.

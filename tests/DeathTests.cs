@@ -19,6 +19,17 @@ public class DeathTests
     }
 
     [Fact]
+    public void AHitInTheFirstFrameAfterTheAdEndsTheGame()
+    {
+        var play = new Session("Game").Do("wait 40", "click +1 Life");
+        Transform shot = Game_Controller.instance.Robot1SOL.GetComponent<Weapon_Controller>().shot;
+        Pool.instance.Spawn(shot, GameObject.FindGameObjectWithTag("Player").transform.position, Quaternion.identity);
+        play.Do("wait 1");
+        Assert.True(Death.instance.ReklamHak < 0);
+        Assert.NotNull(GameObject.Find("Game Over Panel"));
+    }
+
+    [Fact]
     public void FailedAdShowsItsMessageAndThePanelStays()
     {
         var play = new Session("Game").Do("wait 40");
