@@ -23,7 +23,7 @@ public class DeathTests
     {
         var play = new Session("Game").Do("wait 40", "click +1 Life");
         Transform shot = Game_Controller.instance.Robot1SOL.GetComponent<Weapon_Controller>().shot;
-        Pool.instance.Spawn(shot, GameObject.FindGameObjectWithTag("Player").transform.position, Quaternion.identity);
+        Pool.instance.Spawn(shot, Player_Controller.instance.transform.position, Quaternion.identity);
         play.Do("wait 1");
         Assert.True(Death.instance.ReklamHak < 0);
         Assert.NotNull(GameObject.Find("Game Over Panel"));
