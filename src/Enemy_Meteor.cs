@@ -32,15 +32,13 @@ public class Enemy_Meteor : MonoBehaviour
 
     void Update ()
     {
-        // Both checks can fire in one frame, decrementing MevcutMeteor twice for the same meteor.
         if (Game_Controller.instance.SkillDurum)
         {
             Pool.instance.Despawn(transform);
             Game_Controller.instance.MevcutMeteor--;
         }
-
         // Meteors only move toward negative z here; they are recycled at the lower edge, z -15.
-        if (transform.position.z <= -15f)
+        else if (transform.position.z <= -15f)
         {
             Game_Controller.instance.MevcutMeteor--;
             Pool.instance.Despawn(transform);

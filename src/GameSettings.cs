@@ -174,9 +174,7 @@ public class GameSettings : MonoBehaviour {
 
     public void Resume() // Ayarları Kaydet
     {
-        // Volume is set from the value saved before this save, so a new FxLevel reaches the click
-        // sound only later.
-        ClickAudioSrc.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("FxLevel");
+        ClickAudioSrc.GetComponent<AudioSource>().volume = SoundfxSlider.normalizedValue;
         // Saving needs all three sliders to have been found in Start.
         PlayerPrefs.SetFloat("VolumeLevel", volumeSlider.normalizedValue);
         PlayerPrefs.SetFloat("FxLevel", SoundfxSlider.normalizedValue);

@@ -259,9 +259,8 @@ public class Game_Controller : MonoBehaviour {
 		if (Timer>=1.5f) 
 		{ 
 			MevcutNesneSayisi=Meteor_Adedi+Robot1SolAdet+Robot1SagAdet+Robot2SolAdet+Robot2SagAdet+Robot9GoDownAdet+Robot9TurnTopAdet+Robot5SolAdet+Robot5SagAdet;
-			// Robot1SolMev is not part of this sum. A new wave is only picked while this total is
-			// at most 1.
-			MevcutRobotSayisi=Robot1SagMev+Robot2SolMev+Robot2SagMev+Robot5SolMev+Robot5SagMev+Robot9GoDownMev+Robot9TurnTopMev;
+			// A new wave is only picked while this total is at most 1.
+			MevcutRobotSayisi=Robot1SolMev+Robot1SagMev+Robot2SolMev+Robot2SagMev+Robot5SolMev+Robot5SagMev+Robot9GoDownMev+Robot9TurnTopMev;
 			 
 			if (MevcutNesneSayisi < istenenNesneSayisi && MevcutRobotSayisi<=1) 
 			{

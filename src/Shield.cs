@@ -129,7 +129,7 @@ public class Shield : MonoBehaviour
 
     /// <summary>
     /// Lives 0 makes Update refill Lives and call Passive, but Passive does nothing while SkillBox
-    /// is true, so the red state holds.
+    /// is true, and a running cooldown waits for SkillBoxPassive, so the red state holds.
     /// </summary>
     public void SkillBoxActive()
     {
@@ -141,6 +141,7 @@ public class Shield : MonoBehaviour
         KalkanAktifmi = false;
         imgBtn.texture = NoShield_img;
         readyBool = false;
+        gecis = false;
         SkillBox = true;
     }
 

@@ -32,8 +32,8 @@ public class WeaponFieldOfView : MonoBehaviour {
 			}
 		}
 
-		// Both branches share nextFire, so the rate holds whether or not the player is seen. Only
-		// the aim differs.
+		// Both branches share nextFire, so the rate holds whether or not the player is seen. A seen
+		// player gets the aimed shotTers, else shotNormal flies the weapon's own way.
 		if (playerSeen && Time.time > nextFire && fireReady) {
 			nextFire = Time.time + fireRate;
 			Vector3 direction = target.position - ShotSpawn.transform.position;
@@ -42,7 +42,7 @@ public class WeaponFieldOfView : MonoBehaviour {
 			Pool.instance.Spawn (shotTers, ShotSpawn.position, ShotSpawn.transform.rotation, null);
 		} else if (Time.time > nextFire && fireReady) {
 			nextFire = Time.time + fireRate;
-			Pool.instance.Spawn (shotTers, ShotSpawn.position, transform.rotation, null);
+			Pool.instance.Spawn (shotNormal, ShotSpawn.position, transform.rotation, null);
 		}
 	}
 

@@ -97,6 +97,18 @@ public class EnemyTests
     }
 
     [Fact]
+    public void Robot5FiresItsNormalShotWhileThePlayerIsOutOfSight()
+    {
+        var play = Game();
+        WeaponFieldOfView view = gc.Robot5SOL.GetComponent<WeaponFieldOfView>();
+        view.shotNormal = Object.Instantiate(view.shotTers);
+        view.shotNormal.gameObject.name = "Normal Shot";
+        Pool.instance.Spawn(gc.Robot5SOL, GameObject.Find("WayGiris SOL").transform.position, Quaternion.identity);
+        play.Do("wait 0.2");
+        Assert.NotNull(GameObject.Find("Normal Shot(Clone)"));
+    }
+
+    [Fact]
     public void TheFramesHitsComeBeforeItsGameOverAndNoneWhileTheGameIsFrozen()
     {
         var play = Game();
