@@ -247,14 +247,14 @@ public class GameSettings : MonoBehaviour {
             {
                 if (success)
                 {
-                    PlayGamesPlatform.Instance.ShowLeaderboardUI("LEADERBOARD_ID_PLACEHOLDER");
+                    PlayGamesPlatform.Instance.ShowLeaderboardUI(Leaderboard);
                 }
             });
         }
 
         else
         {
-            PlayGamesPlatform.Instance.ShowLeaderboardUI("LEADERBOARD_ID_PLACEHOLDER");
+            PlayGamesPlatform.Instance.ShowLeaderboardUI(Leaderboard);
         }
         ClickAudioSrc.GetComponent<AudioSource>().Play(); // SES
     }

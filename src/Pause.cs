@@ -56,9 +56,9 @@ public class Pause : MonoBehaviour
         // saved all three as 0 gets the defaults back.
         if (SesDegeri == 0f && FxDegeri == 0f && KarakterDegeri == 0f)
         {
-            PlayerPrefs.SetFloat("VolumeLevel", 0.5f);
-            PlayerPrefs.SetFloat("FxLevel", 0.7f);
-            PlayerPrefs.SetFloat("SvLevel", 0.7f);
+            PlayerPrefs.SetFloat("VolumeLevel", DefaultVolumeLevel);
+            PlayerPrefs.SetFloat("FxLevel", DefaultFXLevel);
+            PlayerPrefs.SetFloat("SvLevel", DefaultSensitive);
 
         }
 

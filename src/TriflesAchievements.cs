@@ -32,7 +32,7 @@ public class TriflesAchievements : MonoBehaviour {
 	private string God_Luck = "ACHIEVEMENT_ID_GOD_LUCK";
 	private string Luck = "ACHIEVEMENT_ID_LUCK";
 	private string What_Luck = "ACHIEVEMENT_ID_WHAT_LUCK";
-	private string Despite_everyting = "ACHIEVEMENT_ID_DESPITE_EVERYTHING";
+	private string Despite_Everything = "ACHIEVEMENT_ID_DESPITE_EVERYTHING";
 
 	// Use this for initialization
 	private void Awake() {
@@ -77,19 +77,19 @@ public class TriflesAchievements : MonoBehaviour {
 			// later.
 			if (Social.localUser.authenticated) {
 				if (Piece+AMeteor >= 50 && Piece+AMeteor <= 249) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_STONE_BREAKER", 100.0f, (bool success) => {
+					Social.ReportProgress (Stone_Breaker, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+AMeteor >= 250 && Piece+AMeteor <= 999) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_MINER", 100.0f, (bool success) => {
+					Social.ReportProgress (Miner, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+AMeteor >= 1000 && Piece+AMeteor <= 5000) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_CRUSH_ALL", 100.0f, (bool success) => {
+					Social.ReportProgress (Crush_All, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+AMeteor >= 5000) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_LITTLE_KING", 100.0f, (bool success) => {
+					Social.ReportProgress (Little_King, 100.0f, (bool success) => {
 			
 					});
 				}
@@ -104,19 +104,19 @@ public class TriflesAchievements : MonoBehaviour {
 	{		
 			if (Social.localUser.authenticated) {
 				if (Piece+ARobot >= 50 && Piece+ARobot <= 249) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_TIN_HUNTING", 100.0f, (bool success) => {
+					Social.ReportProgress (Tin_Hunting, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+ARobot >= 250 && Piece+ARobot <= 999) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_ROBOT_HUNTER", 100.0f, (bool success) => {
+					Social.ReportProgress (Robot_Hunter, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+ARobot >= 1000 && Piece+ARobot <= 5000) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_C_MON", 100.0f, (bool success) => {
+					Social.ReportProgress (C_Mon, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+ARobot >= 5000) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_BLOW_UP", 100.0f, (bool success) => {
+					Social.ReportProgress (Blow_Up, 100.0f, (bool success) => {
 			
 					});
 				}
@@ -130,15 +130,15 @@ public class TriflesAchievements : MonoBehaviour {
 		if (Social.localUser.authenticated) {
 			// The first two tiers are the exact totals 1 and 2, then 3 or more.
 			if (Piece+ABoss >= 1 && Piece+ABoss <= 1) {
-				Social.ReportProgress ("ACHIEVEMENT_ID_WHICH_BOSS", 100.0f, (bool success) => {
+				Social.ReportProgress (Which_Boss, 100.0f, (bool success) => {
 					
 				});
 			} else if (Piece + ABoss >= 2 && Piece + ABoss <= 2) {
-				Social.ReportProgress ("ACHIEVEMENT_ID_GET_HERE", 100.0f, (bool success) => {
+				Social.ReportProgress (Get_Here, 100.0f, (bool success) => {
 					
 				});
 			} else if (Piece+ABoss >= 3) {
-				Social.ReportProgress ("ACHIEVEMENT_ID_IM_BOSS", 100.0f, (bool success) => {
+				Social.ReportProgress (Im_Boss, 100.0f, (bool success) => {
 					
 				});
 			}
@@ -150,15 +150,15 @@ public class TriflesAchievements : MonoBehaviour {
 			if (Social.localUser.authenticated) {
 				// Tiers are 10–24, 25–49, and 50 and up.
 				if (Piece+AGoodBox >= 10 && Piece+AGoodBox <= 24) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_LUCKY", 100.0f, (bool success) => {
+					Social.ReportProgress (Lucky, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+AGoodBox >= 25 && Piece+AGoodBox <= 49) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_YOU_CRAFTY", 100.0f, (bool success) => {
+					Social.ReportProgress (You_Crafty, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+AGoodBox >= 50) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_GOD_LUCK", 100.0f, (bool success) => {
+					Social.ReportProgress (God_Luck, 100.0f, (bool success) => {
 			
 					});
 				}
@@ -170,17 +170,17 @@ public class TriflesAchievements : MonoBehaviour {
 	{		
 			if (Social.localUser.authenticated) {
 				if (Piece+ABadBox >= 10 && Piece+ABadBox <= 24) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_LUCK", 100.0f, (bool success) => {
+					Social.ReportProgress (Luck, 100.0f, (bool success) => {
 			
 					});
 				} else if (Piece+ABadBox >= 25 && Piece+ABadBox <= 49) {
 					// Unlike the other tiers, this one adds 2 steps per call. Every box from total
 					// 25 to 49 counts, so 25 boxes add 50 steps.
 					PlayGamesPlatform.Instance.IncrementAchievement (
-						"ACHIEVEMENT_ID_WHAT_LUCK", 2, (bool success) => {
+						What_Luck, 2, (bool success) => {
 					});
 				} else if (Piece+ABadBox >= 50) {
-					Social.ReportProgress ("ACHIEVEMENT_ID_DESPITE_EVERYTHING", 100.0f, (bool success) => {
+					Social.ReportProgress (Despite_Everything, 100.0f, (bool success) => {
 			
 					});
 				}
