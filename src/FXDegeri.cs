@@ -10,8 +10,6 @@ public class FXDegeri : MonoBehaviour
 
 	void Start ()
     {
-        // The fetched component is not used; volume is set on GameMusic.
-        AudioSource ses = GetComponent<AudioSource>();
 	}
 
 	

@@ -86,7 +86,7 @@ public class Pause : MonoBehaviour
             }
             else
             {
-                Debug.LogError(("[" + obj1.name + "] - Slider Bulunamadı."));  // hata mesajı.
+                Debug.LogError("[" + obj1.name + "] - Slider Bulunamadı.");  // hata mesajı.
             }
         }
         else
@@ -106,7 +106,7 @@ public class Pause : MonoBehaviour
             }
             else
             {
-                Debug.LogError(("[" + obj2.name + "] - Slider Bulunamadı."));  // hata mesajı.
+                Debug.LogError("[" + obj2.name + "] - Slider Bulunamadı.");  // hata mesajı.
             }
         }
         else
@@ -126,7 +126,7 @@ public class Pause : MonoBehaviour
             }
             else
             {
-                Debug.LogError(("[" + obj3.name + "] - Slider Bulunamadı."));  // hata mesajı.
+                Debug.LogError("[" + obj3.name + "] - Slider Bulunamadı.");  // hata mesajı.
             }
         }
         else

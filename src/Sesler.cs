@@ -73,8 +73,6 @@ public class Sesler : MonoBehaviour
 
     private void Awake()
     {
-        AudioSource gun_shot = GetComponent<AudioSource>();
-
         // The saved "Language" preference wins. Only when it is missing or empty is the system
         // language used, and that value is then saved so later runs keep it.
         if (!string.IsNullOrEmpty(PlayerPrefs.GetString("Language")))
