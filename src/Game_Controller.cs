@@ -292,9 +292,9 @@ public class Game_Controller : MonoBehaviour {
 					Meteor_Adedi=Meteor_Adedi-1;
 
 					// Meteorlar must not be empty, or this index throws.
-					Transform MeteorZannedildi= Meteorlar[Random.Range(0,Meteorlar.Length)];
+					Transform SecilenMeteor= Meteorlar[Random.Range(0,Meteorlar.Length)];
 
-					Pool.instance.Spawn (MeteorZannedildi, spawnPosition, spawnRotation, null);
+					Pool.instance.Spawn (SecilenMeteor, spawnPosition, spawnRotation, null);
 
 					Mtimer = 0f;
 				}
