@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job of the plan, through the scenes as the start command joins them.</summary>
+/// <summary>One test for each thing the game does, through the scenes as the start command joins them.</summary>
 public class JobTests
 {
     static string Saved() => $"{PlayerPrefs.GetFloat("VolumeLevel")} {PlayerPrefs.GetFloat("FxLevel")} {PlayerPrefs.GetFloat("SvLevel")}";
@@ -156,7 +156,7 @@ public class JobTests
         play.Hunt("Meteor", () => HowToPlay.instance.Wave == 4);
         play.Do("stick 0 0.05");
         play.Hunt("Meteor", () => HowToPlay.instance.Wave == 5);
-        HowToPlay.instance.WaveKontrol(6); // a power-up taken (job 10)
+        HowToPlay.instance.WaveKontrol(6); // as when a power-up is taken
         play.Hunt("Robot", () => HowToPlay.instance.Wave == 7);
         SpecialStroke.sayac = 34;
         play.Hunt("Meteor", () => HowToPlay.instance.Wave == 8);
