@@ -8,11 +8,6 @@ public class FXDegeri : MonoBehaviour
 {
     public AudioSource GameMusic;
 
-	void Start ()
-    {
-	}
-
-	
 	void Update ()
     {
         if (gameObject.activeSelf)
